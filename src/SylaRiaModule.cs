@@ -1,6 +1,5 @@
 using System;
 using Celeste.Mod;
-using MonoMod.Utils;
 
 namespace Celeste.Mod.SylaRia;
 
