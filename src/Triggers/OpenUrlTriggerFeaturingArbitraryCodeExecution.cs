@@ -33,6 +33,6 @@ public class OpenUrlTriggerFeaturingArbitraryCodeExecution : Trigger {
 		};
 		// UseShellExecute hands the URL to the OS default handler. The trigger fires on every
 		// entry, not once.
-		Process.Start(startInfo);
+		Process.Start(startInfo)?.Dispose();
 	}
 }

@@ -22,9 +22,8 @@ public class TheHomosexualTriggerOnlyUsedByHomosexuals : Trigger {
         base.OnEnter(player);
         Level level = Scene as Level;
         if (level == null) return;
-        // Session.Time is in ticks (100 ns). The limit is cut to whole seconds first, so 90.7
-        // becomes 90. Equal time counts as a win.
-        if (level.Session.Time > TimeSpan.FromSeconds((long)this.Seconds).Ticks) {
+        // Session.Time is in ticks (100 ns). Equal time counts as a win.
+        if (level.Session.Time > TimeSpan.FromSeconds(this.Seconds).Ticks) {
             // Flags are only ever set, never cleared, so re-entering later can set both flags.
             level.Session.SetFlag(FailFlag, true);
         }
