@@ -10,9 +10,9 @@ namespace Celeste.Mod.SylaRia.Triggers;
 /// </summary>
 [CustomEntity("homophobicbunnyhelperakapenishelperakawokehelperakagrokhelperitwasntmadewithgrokthoughoranyaibecauseiknowdamnwellistolethisideafromotherhelperandprocessinfoisreallyeasytocreateandrunialreadyhadtodothisforanothermaplololol/OpenUrlTriggerFeaturingArbitraryCodeExecution")]
 public class OpenUrlTriggerFeaturingArbitraryCodeExecution : Trigger {
-	private readonly string FUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCK;
+	private readonly string Url;
 	public OpenUrlTriggerFeaturingArbitraryCodeExecution(EntityData data, Vector2 offset) : base(data, offset) {
-		FUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCK = data.Attr("wokeurl", "https://videos.example");
+		Url = data.Attr("wokeurl", "https://videos.example");
 	}
 
 	/// <summary>
@@ -23,7 +23,7 @@ public class OpenUrlTriggerFeaturingArbitraryCodeExecution : Trigger {
 		base.OnEnter(player);
 		// Only absolute http or https URIs get past this check, so relative paths and other
 		// schemes (file, custom protocols) do nothing.
-		if (!Uri.TryCreate(FUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCKFUCK, UriKind.Absolute, out Uri uri)
+		if (!Uri.TryCreate(Url, UriKind.Absolute, out Uri uri)
 			|| (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)) {
 			return;
 		}
